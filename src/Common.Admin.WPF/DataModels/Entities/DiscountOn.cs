@@ -1,0 +1,7 @@
+namespace Data.Entities
+{
+    public enum DiscountOn
+    {
+        Percentage = 1, Amount
+    }
+}

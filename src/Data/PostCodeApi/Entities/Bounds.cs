@@ -1,0 +1,8 @@
+namespace Data.PostCodeApi.Entities
+{
+    public class Bounds
+    {
+        public Northeast northeast { get; set; }
+        public Southwest southwest { get; set; }
+    }
+}

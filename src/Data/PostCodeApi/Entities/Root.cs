@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace Data.PostCodeApi.Entities
+{
+    public class Root
+    {
+        public List<Result> results { get; set; }
+        public string status { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel;
+
+namespace Data.Entities
+{
+    public enum LabelSizeEnum
+    {
+        [Description("Small")]
+        Small,
+        [Description("Medium")]
+        Medium
+    }
+}

@@ -1,0 +1,9 @@
+namespace Data.Entities
+{
+    public enum TileSizeEnum
+    {
+        Small = 0,
+        Medium = 1,
+        Large = 2,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Data.Entities
+{
+    public enum CategoryTypeEnum
+    {
+        None = 0,
+
+
+        Default = 1
+    }
+}

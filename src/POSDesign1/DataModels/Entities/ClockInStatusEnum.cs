@@ -1,0 +1,8 @@
+namespace Data.Entities
+{
+    public enum ClockInStatusEnum
+    {
+        Clocked_In = 1,
+        Clocked_Out = 2
+    }
+}

@@ -1,0 +1,8 @@
+namespace Data.Entities
+{
+    public enum LabelGroupOnEnum
+    {
+        Printer = 0,
+        Category = 1
+    }
+}

@@ -1,0 +1,8 @@
+namespace Data.Entities
+{
+    public enum OrderLayoutEnum
+    {
+        Horizontal = 0,
+        Vertical
+    }
+}
