@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Data.Entities
 {
-    public class OrderAddOn : BindableBase, IEquatable<OrderAddOn>
+    public class OrderAddOn : BindableModel, IEquatable<OrderAddOn>
     {
         private int _Id;
         private bool _PrintOnReceipt;

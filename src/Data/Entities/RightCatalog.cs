@@ -1,4 +1,4 @@
-using Common.JsonSerializeClass;
+using static Common.JsonSerializeClass;
 using Common.MVVM;
 using System;
 

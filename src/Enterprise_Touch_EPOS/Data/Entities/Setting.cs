@@ -2,9 +2,7 @@ using Common.MVVM;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using System.Windows.Media;
 using Common;
-using Common.Services;
 using System.Drawing;
 
 namespace Data.Entities
@@ -69,7 +67,7 @@ namespace Data.Entities
         private string _UpsellProductScreenHeading = "Offers";
         private bool _ShowCardOnSelfCheckout;
         private bool _ShowCashOnSelfCheckout;
-        private Stretch _PromotionImageMode = Stretch.UniformToFill;
+        private PictureModeEnum _PromotionImageMode = PictureModeEnum.UniformToFill;
         private bool _PromptMenuSelectOnSelfCheckout;
         private bool _OverrideAddOnTileSize;
         private bool _OverrideProductTileSize;
@@ -1059,7 +1057,7 @@ namespace Data.Entities
             }
         }
 
-        public Stretch PromotionImageMode
+        public PictureModeEnum PromotionImageMode
         {
             get { return _PromotionImageMode; }
             set

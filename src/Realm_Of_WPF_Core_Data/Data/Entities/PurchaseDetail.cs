@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Common.MVVM;
-using Data.ModelManager;
 
 namespace Data.Entities
 {

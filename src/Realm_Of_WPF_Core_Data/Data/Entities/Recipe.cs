@@ -1,6 +1,5 @@
-using Common.JsonSerializeClass;
+using static Common.JsonSerializeClass;
 using Common.MVVM;
-using Data.ModelManager;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -1,0 +1,46 @@
+using Common.MVVM;
+
+namespace Data.Entities
+{
+    public class Product : BindableModel
+    {
+        private string _Name;
+        public string Name
+        {
+            get { return _Name; }
+            set
+            {
+                if (_Name != value)
+                {
+                    _Name = value;
+                    OnPropertyChanged(nameof(Name));
+                }
+            }
+        }
+    }
+    public class Menu : BindableModel
+    {
+        private int _Id;
+        public int Id
+        {
+            get { return _Id; }
+            set
+            {
+                if (_Id != value)
+                {
+                    _Id = value;
+                    OnPropertyChanged(nameof(Id));
+                }
+            }
+        }
+    }
+    public class Category : BindableModel
+    {
+    }
+    public class OrderOption : BindableModel
+    {
+    }
+    public class Course : BindableModel
+    {
+    }
+}
