@@ -36,6 +36,7 @@ namespace Data.Tests
             var ham = new OrderAddOn { Quantity = 1, Price = 1 };
             line.OrderAddOns.Add(cheese);
             line.OrderAddOns.Add(ham);
+            Assert.Equal(12, line.NetTotal, 9);
             line.Discount = 10;
             line.Vat = 20;
 
@@ -44,14 +45,14 @@ namespace Data.Tests
             Assert.Equal(2, line.AddOnTotal);
             Assert.Equal(1.2, line.DiscountTotal, 9);
             Assert.Equal(1.8, line.VatTotal, 9);
-            Assert.Equal(8.8, line.NetTotal, 9);
+            Assert.Equal(10.8, line.NetTotal, 9);
 
             line.OrderAddOns.Remove(ham);
 
             Assert.Equal(1, line.AddOnTotal);
             Assert.Equal(1.1, line.DiscountTotal, 9);
             Assert.Equal(1.65, line.VatTotal, 9);
-            Assert.Equal(8.9, line.NetTotal, 9);
+            Assert.Equal(9.9, line.NetTotal, 9);
         }
 
         [Fact]

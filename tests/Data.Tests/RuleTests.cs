@@ -1,3 +1,6 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Linq;
+using System.Reflection;
 using Data.Entities;
 using Xunit;
 
@@ -12,6 +15,8 @@ namespace Data.Tests
             Assert.NotEqual(new Order { Id = 5 }, new Order { Id = 6 });
             Assert.NotEqual(new Order(), new Order());
             Assert.NotEqual(new OrderDetail { Id = 5 }, new OrderDetail());
+            Assert.Equal(new BarcodePaymentImage { Id = 3 }, new BarcodePaymentImage { Id = 3 });
+            Assert.Equal(new AddOnImage { Id = 3 }, new AddOnImage { Id = 3 });
 
             var group = new OrderDetailGroup();
             var saved = new OrderDetail { Id = 7, Quantity = 1, Price = 4 };
@@ -26,6 +31,19 @@ namespace Data.Tests
 
             Assert.Same(first, Assert.Single(group.OrderDetails));
             Assert.Equal(1, group.Total);
+        }
+
+        [Fact]
+        public void ForeignKeysNameTheirNavigation()
+        {
+            var keys = typeof(Order).Assembly.GetTypes().SelectMany(t => t.GetProperties())
+                .Where(p => p.GetCustomAttribute<ForeignKeyAttribute>() != null).ToList();
+            Assert.Equal(18, keys.Count);
+            foreach (var key in keys)
+            {
+                var navigation = key.DeclaringType.GetProperty(key.GetCustomAttribute<ForeignKeyAttribute>().Name);
+                Assert.True(navigation != null && navigation.PropertyType.IsSubclassOf(typeof(Common.MVVM.BindableModel)), key.DeclaringType.Name + "." + key.Name);
+            }
         }
 
         [Fact]

@@ -122,7 +122,7 @@ namespace Data.Entities
             }
         }
 
-        [ForeignKey("CategoryId")]
+        [ForeignKey("Category")]
         public int? CategoryId { get; set; }
 
         public Category Category
@@ -170,7 +170,7 @@ namespace Data.Entities
             }
         }
 
-        [ForeignKey("AddOnImageId")]
+        [ForeignKey("AddOnImage")]
         public int? AddOnImageId { get; set; }
 
         public AddOnImage AddOnImage
@@ -417,7 +417,7 @@ namespace Data.Entities
             }
         }
 
-        [ForeignKey("AddOnTypeId")]
+        [ForeignKey("AddOnType")]
         public int? AddOnTypeId { get; set; }
 
         public AddOnType AddOnType
@@ -628,7 +628,7 @@ namespace Data.Entities
             return Common.JsonSerializeClass.DeepCopy.Clone(this);
         }
     }
-    public class AddOnImage : BindableModel, IEquatable<AddOn>
+    public class AddOnImage : BindableModel, IEquatable<AddOnImage>
     {
         private int _Id;
         public int Id
@@ -669,7 +669,7 @@ namespace Data.Entities
             }
         }
 
-        public bool Equals(AddOn other)
+        public bool Equals(AddOnImage other)
         {
             if (other == null)
                 return false;
@@ -682,7 +682,7 @@ namespace Data.Entities
 
         public sealed override bool Equals(object obj)
         {
-            if (!(obj is AddOn other))
+            if (!(obj is AddOnImage other))
                 return false;
             else
                 return other.Equals(this);

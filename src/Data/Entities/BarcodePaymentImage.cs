@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Data.Entities
 {
-    public class BarcodePaymentImage : BindableModel, IEquatable<Menu>
+    public class BarcodePaymentImage : BindableModel, IEquatable<BarcodePaymentImage>
     {
         private int _Id;
         public int Id
@@ -46,7 +46,7 @@ namespace Data.Entities
             }
         }
 
-        public bool Equals(Menu other)
+        public bool Equals(BarcodePaymentImage other)
         {
             if (other == null)
                 return false;
@@ -59,7 +59,7 @@ namespace Data.Entities
 
         public sealed override bool Equals(object obj)
         {
-            if (!(obj is Menu other))
+            if (!(obj is BarcodePaymentImage other))
                 return false;
             else
                 return other.Equals(this);

@@ -38,7 +38,7 @@ namespace Data.Entities
             }
         }
 
-        [ForeignKey("UserId")]
+        [ForeignKey("User")]
         public int? UserId { get; set; }
 
         public User User
@@ -56,7 +56,7 @@ namespace Data.Entities
 
         private User _User;
 
-        [ForeignKey("ShiftId")]
+        [ForeignKey("Shift")]
         public int? ShiftId { get; set; }
 
         public Shift Shift
@@ -74,7 +74,7 @@ namespace Data.Entities
 
         private Shift _Shift;
 
-        [ForeignKey("RegisterId")]
+        [ForeignKey("Register")]
         public int? RegisterId { get; set; }
 
         public Register Register

@@ -56,7 +56,7 @@ namespace Data.Entities
             }
         }
 
-        [ForeignKey("AddOnId")]
+        [ForeignKey("AddOn")]
         public int? AddOnId { get; set; }
         public AddOn AddOn
         {

@@ -130,7 +130,7 @@ namespace Data.Entities
             }
         }
 
-        [ForeignKey("ProductId")]
+        [ForeignKey("Product")]
         public int? ProductId { get; set; }
         public Product Product
         {
@@ -373,6 +373,7 @@ namespace Data.Entities
                     this.OnPropertyChanged("AddOnTotal");
                     SetTotalVat();
                     SetDiscountTotal();
+                    SetNetTotal();
                 }
             }
         }
@@ -434,7 +435,7 @@ namespace Data.Entities
 
         public void SetNetTotal()
         {
-            NetTotal = Total - DiscountTotal;
+            NetTotal = AddOnTotal + Total - DiscountTotal;
         }
 
         public double NetTotal

@@ -163,7 +163,7 @@ namespace Data.Entities
             }
         }
 
-        [ForeignKey("CourseId")]
+        [ForeignKey("Course")]
         public int? CourseId { get; set; }
         public Course Course
         {

@@ -18,22 +18,6 @@ namespace Data.Entities
             }
         }
     }
-    public class Menu : BindableModel
-    {
-        private int _Id;
-        public int Id
-        {
-            get { return _Id; }
-            set
-            {
-                if (_Id != value)
-                {
-                    _Id = value;
-                    OnPropertyChanged(nameof(Id));
-                }
-            }
-        }
-    }
     public class Category : BindableModel
     {
     }

@@ -1587,7 +1587,7 @@ namespace Data.Entities
             }
         }
 
-        [ForeignKey("DefaultDeliveryPaymentTypeId")]
+        [ForeignKey("DefaultDeliveryPaymentType")]
         public int? DefaultDeliveryPaymentTypeId { get; set; }
 
         public PaymentType DefaultDeliveryPaymentType
@@ -1603,7 +1603,7 @@ namespace Data.Entities
             }
         }
 
-        [ForeignKey("DefaultCollectionPaymentTypeId")]
+        [ForeignKey("DefaultCollectionPaymentType")]
         public int? DefaultCollectionPaymentTypeId { get; set; }
 
         public PaymentType DefaultCollectionPaymentType
@@ -1619,7 +1619,7 @@ namespace Data.Entities
             }
         }
 
-        [ForeignKey("DefaultEatInPaymentTypeId")]
+        [ForeignKey("DefaultEatInPaymentType")]
         public int? DefaultEatInPaymentTypeId { get; set; }
 
         public PaymentType DefaultEatInPaymentType

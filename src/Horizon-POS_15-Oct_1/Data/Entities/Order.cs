@@ -1235,7 +1235,7 @@ namespace Data.Entities
             }
         }
 
-        [ForeignKey("DriverId")]
+        [ForeignKey("Driver")]
         public int? DriverId { get; set; }
         public Driver Driver
         {
@@ -1324,7 +1324,7 @@ namespace Data.Entities
             }
         }
 
-        [ForeignKey("RegisterId")]
+        [ForeignKey("Register")]
         public int? RegisterId { get; set; }
         public Register Register
         {
@@ -1352,7 +1352,7 @@ namespace Data.Entities
             }
         }
 
-        [ForeignKey("ShiftId")]
+        [ForeignKey("Shift")]
         public int? ShiftId { get; set; }
         public Shift Shift
         {

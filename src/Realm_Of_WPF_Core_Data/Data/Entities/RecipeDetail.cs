@@ -27,7 +27,7 @@ namespace Data.Entities
             }
         }
 
-        [ForeignKey(nameof(ProductId))]
+        [ForeignKey(nameof(Product))]
         public int? ProductId { get; set; }
         Product _Product;
         public Product Product
