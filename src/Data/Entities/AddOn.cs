@@ -438,7 +438,7 @@ namespace Data.Entities
         {
             if (AddOnType != null)
             {
-                AddOnType.AddOnTileSizeOnChanged += AddOnType_AddOnTileSizeOnChanged; ;
+                AddOnType.AddOnTileSizeOnChanged += AddOnType_AddOnTileSizeOnChanged;
             }
         }
 

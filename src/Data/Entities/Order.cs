@@ -805,7 +805,7 @@ namespace Data.Entities
                         break;
                     case OrderTypeEnum.Delivery:
                         if (GlobalEntities.Setting != null)
-                            value =   GlobalEntities.Setting.DeliveryLabel;
+                            value = GlobalEntities.Setting.DeliveryLabel;
                         break;
                     case OrderTypeEnum.Collection:
                         if (GlobalEntities.Setting != null)
@@ -819,10 +819,10 @@ namespace Data.Entities
                 switch (CollectionType)
                 {
                     case CollectionTypeEnum.TakeAway:
-                        value += System.Environment.NewLine + "TAKE-AWAY";
+                        value += Environment.NewLine + "TAKE-AWAY";
                         break;
                     case CollectionTypeEnum.DineIn:
-                        value += System.Environment.NewLine + "DINE-IN";
+                        value += Environment.NewLine + "DINE-IN";
                         break;
                     case CollectionTypeEnum.None:
                         break;
@@ -887,8 +887,8 @@ namespace Data.Entities
                     OnPropertyChanged("OrderDetailGroups");
                     if (OrderDetailGroups != null)
                     {
-                        OrderDetailGroups.ItemChanged -= OrderDetailGroups_ItemChanged; ;
-                        OrderDetailGroups.ItemChanged += OrderDetailGroups_ItemChanged; ;
+                        OrderDetailGroups.ItemChanged -= OrderDetailGroups_ItemChanged;
+                        OrderDetailGroups.ItemChanged += OrderDetailGroups_ItemChanged;
                     }
                 }
             }
@@ -1056,13 +1056,13 @@ namespace Data.Entities
             {
                 if (!DeliverOn.HasValue)
                     return "";
-                return Convert.ToDateTime(DeliverOn).TimeFromNow();
+                return DeliverOn.Value.TimeFromNow();
             }
         }
 
         public TimeSpan TimeFromCreation
         {
-            get { return Convert.ToDateTime(CreationDate) - DateTime.Now; }
+            get { return CreationDate - DateTime.Now; }
         }
 
         public TrulyObservableCollection<OrderPayment> OrderPayments

@@ -1,5 +1,4 @@
 using System;
-using Data.Entities;
 
 namespace Data.Entities
 {
