@@ -2511,7 +2511,7 @@ namespace Data.Entities
         }
         #endregion
 
-        #region funcitons
+        #region Functions
         public override string ToString()
         {
             return Id.ToString();

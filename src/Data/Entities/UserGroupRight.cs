@@ -21,7 +21,7 @@ namespace Data.Entities
 
         #endregion
 
-        #region Fields
+        #region Properties
 
 
         public int Id

@@ -24,7 +24,7 @@ namespace Data.Entities
 
         #endregion
 
-        #region Fields
+        #region Properties
 
 
         public int Id
