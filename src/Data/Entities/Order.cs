@@ -1085,17 +1085,17 @@ namespace Data.Entities
         {
             get
             {
-                string PaymentsString = "";
+                string payments = "";
                 if (OrderPayments != null)
                 {
                     foreach (var op in OrderPayments)
                     {
-                        PaymentsString = PaymentsString + op.PaymentType.Name;
+                        payments = payments + op.PaymentType.Name;
                         if (op != OrderPayments.Last())
-                            PaymentsString = PaymentsString + " | ";
+                            payments = payments + " | ";
                     }
                 }
-                return PaymentsString;
+                return payments;
             }
         }
 

@@ -153,11 +153,11 @@ namespace Data.Entities
 
         public sealed override bool Equals(object obj)
         {
-            PurchaseDetail buf = obj as PurchaseDetail;
-            if (buf is null)
+            PurchaseDetail purchaseDetail = obj as PurchaseDetail;
+            if (purchaseDetail is null)
                 return false;
 
-            return buf.Equals(this);
+            return purchaseDetail.Equals(this);
         }
         public PurchaseDetail DeepCopy()
         {

@@ -91,11 +91,11 @@ namespace Data.Entities
 
         public sealed override bool Equals(object obj)
         {
-            Recipe buf = obj as Recipe;
-            if (buf is null)
+            Recipe recipe = obj as Recipe;
+            if (recipe is null)
                 return false;
 
-            return buf.Equals(this);
+            return recipe.Equals(this);
         }
         public Recipe DeepCopy()
         {

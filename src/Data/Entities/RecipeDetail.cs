@@ -84,11 +84,11 @@ namespace Data.Entities
 
         public sealed override bool Equals(object obj)
         {
-            RecipeDetail buf = obj as RecipeDetail;
-            if (buf is null)
+            RecipeDetail recipeDetail = obj as RecipeDetail;
+            if (recipeDetail is null)
                 return false;
 
-            return buf.Equals(this);
+            return recipeDetail.Equals(this);
         }
         public RecipeDetail DeepCopy()
         {

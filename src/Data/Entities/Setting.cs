@@ -2530,12 +2530,12 @@ namespace Data.Entities
         }
         public sealed override bool Equals(object obj)
         {
-            var meIsNotNull = obj as Setting;
-            if (ReferenceEquals(meIsNotNull, null))
+            var setting = obj as Setting;
+            if (ReferenceEquals(setting, null))
             {
                 return false;
             }
-            return meIsNotNull.Equals(this);
+            return setting.Equals(this);
         }
 
         public Setting DeepCopy()
