@@ -20,6 +20,14 @@ namespace Data.Tests
 
             tens.Count = 17;
             Assert.Equal(3.5, count.Variance);
+
+            tens.Multiplier = 20;
+            Assert.Equal(340, tens.Total);
+            count.CashCountDetails = new Common.TrulyObservableCollection<CashCountDetail> { tens };
+            Assert.Equal(340, count.CountTotal);
+            tens.Count = 1;
+            Assert.Equal(20, count.CountTotal);
+            Assert.Null(new CashPickup().ToString());
         }
 
         [Fact]

@@ -53,6 +53,9 @@ namespace Data.Tests
             Assert.Equal(1.1, line.DiscountTotal, 9);
             Assert.Equal(1.65, line.VatTotal, 9);
             Assert.Equal(9.9, line.NetTotal, 9);
+
+            line.OrderAddOns = new Common.TrulyObservableCollection<OrderAddOn> { new OrderAddOn { Quantity = 1, Price = 3 } };
+            Assert.Equal(3, line.AddOnTotal);
         }
 
         [Fact]
@@ -77,6 +80,17 @@ namespace Data.Tests
             Assert.Equal(0, order.LineDiscount, 9);
             Assert.Equal(1, order.Discount, 9);
             Assert.Equal(15, order.NetTotal, 9);
+
+            var oldLines = group.OrderDetails;
+            group.OrderDetails = new Common.TrulyObservableCollection<OrderDetail> { drinks };
+            Assert.Equal(3, group.Total, 9);
+            group.OrderDetails = null;
+            oldLines.Clear();
+
+            order.OrderDetailGroups = new Common.TrulyObservableCollection<OrderDetailGroup> { new OrderDetailGroup() };
+            Assert.Equal(0, order.Total, 9);
+            order.OrderDetailGroups = null;
+            group.Name = "Mains";
         }
 
         [Fact]
@@ -96,6 +110,7 @@ namespace Data.Tests
 
             Assert.Equal(10, order.TotalPaid, 9);
             Assert.Equal(4.7, order.DueAmount, 9);
+            Assert.Equal(0, order.Change);
         }
 
         [Fact]
@@ -104,6 +119,11 @@ namespace Data.Tests
             var order = new Order { OrderType = OrderTypeEnum.Delivery, OrderStatus = OrderStatusEnum.PendingDelivery };
             GlobalEntities.Setting = null;
             Assert.Equal("DELIVERY", order.OrderTypeString);
+            var changed = new System.Collections.Generic.List<string>();
+            order.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+            order.OrderType = OrderTypeEnum.EatIn;
+            Assert.Contains("OrderTypeString", changed);
+            order.OrderType = OrderTypeEnum.Delivery;
             try
             {
                 GlobalEntities.Setting = new Setting { DeliveryLabel = "Home Delivery" };
@@ -149,6 +169,14 @@ namespace Data.Tests
             Assert.Equal("in 2 hours", order.DeliveryOnString);
             order.DeliverOn = DateTime.Now.AddDays(-1);
             Assert.Equal("1 day ago", order.DeliveryOnString);
+
+            order.DeliverOn = DateTime.Now.AddHours(26).AddSeconds(30);
+            Assert.StartsWith("26:0:", order.DeliveryIn);
+            order.DeliverOn = DateTime.Now.AddMinutes(-90);
+            Assert.StartsWith("1:30:", order.DeliveryIn);
+
+            order.CreationDate = DateTime.Now.AddMinutes(-5);
+            Assert.True(order.TimeFromCreation > TimeSpan.FromMinutes(4));
         }
 
         [Fact]

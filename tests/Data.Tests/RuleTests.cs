@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 using System.Reflection;
@@ -17,6 +18,8 @@ namespace Data.Tests
             Assert.NotEqual(new OrderDetail { Id = 5 }, new OrderDetail());
             Assert.Equal(new BarcodePaymentImage { Id = 3 }, new BarcodePaymentImage { Id = 3 });
             Assert.Equal(new AddOnImage { Id = 3 }, new AddOnImage { Id = 3 });
+            Assert.Single(new HashSet<OrderDetail> { new OrderDetail { Id = 5 }, new OrderDetail { Id = 5 } });
+            Assert.Single(new HashSet<PurchaseDetail> { new PurchaseDetail { Id = 5 }, new PurchaseDetail { Id = 5 } });
 
             var group = new OrderDetailGroup();
             var saved = new OrderDetail { Id = 7, Quantity = 1, Price = 4 };
@@ -60,6 +63,12 @@ namespace Data.Tests
 
             order.OrderPayments.Clear();
             Assert.Equal(0, order.TotalPaid);
+
+            var replacing = new Common.TrulyObservableCollection<OrderPayment> { new OrderPayment { Amount = 3 } };
+            order.OrderPayments = replacing;
+            Assert.Equal(3, order.TotalPaid);
+            order.OrderPayments = null;
+            replacing.Add(new OrderPayment { Amount = 9 });
         }
 
         [Fact]

@@ -623,6 +623,11 @@ namespace Data.Entities
                 return other.Equals(this);
         }
 
+        public override int GetHashCode()
+        {
+            return Id == 0 ? base.GetHashCode() : Id.GetHashCode();
+        }
+
         public AddOn DeepCopy()
         {
             return Common.JsonSerializeClass.DeepCopy.Clone(this);
@@ -686,6 +691,11 @@ namespace Data.Entities
                 return false;
             else
                 return other.Equals(this);
+        }
+
+        public override int GetHashCode()
+        {
+            return Id.GetHashCode();
         }
     }
     public class AddOnType : BindableModel, IEquatable<AddOnType>
@@ -840,6 +850,11 @@ namespace Data.Entities
                 return other.Equals(this);
         }
 
+        public override int GetHashCode()
+        {
+            return Id.GetHashCode();
+        }
+
         public AddOnType DeepCopy()
         {
             return Common.JsonSerializeClass.DeepCopy.Clone(this);
@@ -870,6 +885,11 @@ namespace Data.Entities
                 return false;
             else
                 return other.Equals(this);
+        }
+
+        public override int GetHashCode()
+        {
+            return AddOnTypeId == 0 ? base.GetHashCode() : AddOnTypeId.GetHashCode();
         }
     }
 }

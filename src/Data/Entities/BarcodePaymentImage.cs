@@ -64,5 +64,10 @@ namespace Data.Entities
             else
                 return other.Equals(this);
         }
+
+        public override int GetHashCode()
+        {
+            return Id.GetHashCode();
+        }
     }
 }

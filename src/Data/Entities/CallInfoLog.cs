@@ -38,5 +38,10 @@ namespace Data.Entities
             else
                 return other.Equals(this);
         }
+
+        public override int GetHashCode()
+        {
+            return Id == 0 ? base.GetHashCode() : Id.GetHashCode();
+        }
     }
 }

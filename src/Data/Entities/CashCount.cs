@@ -11,7 +11,6 @@ namespace Data.Entities
         public CashCount()
         {
             CashCountDetails = new Common.TrulyObservableCollection<CashCountDetail>();
-            CashCountDetails.ItemChanged += CashCountDetails_ItemChanged;
         }
 
         private void CashCountDetails_ItemChanged()
@@ -42,8 +41,15 @@ namespace Data.Entities
             {
                 if (_CashCountDetails != value)
                 {
+                    if (_CashCountDetails != null)
+                        _CashCountDetails.ItemChanged -= CashCountDetails_ItemChanged;
                     _CashCountDetails = value;
                     OnPropertyChanged(nameof(CashCountDetails));
+                    if (CashCountDetails != null)
+                    {
+                        CashCountDetails.ItemChanged += CashCountDetails_ItemChanged;
+                        CashCountDetails_ItemChanged();
+                    }
                 }
             }
         }
@@ -133,6 +139,11 @@ namespace Data.Entities
                 return other.Equals(this);
         }
 
+        public override int GetHashCode()
+        {
+            return Id.GetHashCode();
+        }
+
         public CashCount DeepCopy()
         {
             return Common.JsonSerializeClass.DeepCopy.Clone(this);
@@ -183,6 +194,7 @@ namespace Data.Entities
                 {
                     _Multiplier = value;
                     OnPropertyChanged(nameof(Multiplier));
+                    Total = Count * Multiplier;
                 }
             }
         }
@@ -240,6 +252,11 @@ namespace Data.Entities
                 return false;
             else
                 return other.Equals(this);
+        }
+
+        public override int GetHashCode()
+        {
+            return Id.GetHashCode();
         }
 
         public CashCountDetail DeepCopy()

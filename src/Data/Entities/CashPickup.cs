@@ -130,7 +130,7 @@ namespace Data.Entities
 
         public override string ToString()
         {
-            return User.Name;
+            return User?.Name;
         }
 
         public bool Equals(CashPickup other)
@@ -150,6 +150,11 @@ namespace Data.Entities
                 return false;
             else
                 return other.Equals(this);
+        }
+
+        public override int GetHashCode()
+        {
+            return Id.GetHashCode();
         }
 
         public CashPickup DeepCopy()
@@ -219,6 +224,11 @@ namespace Data.Entities
                 return false;
             else
                 return other.Equals(this);
+        }
+
+        public override int GetHashCode()
+        {
+            return Id.GetHashCode();
         }
         #endregion Extra Stuff
 

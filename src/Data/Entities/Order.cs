@@ -787,6 +787,7 @@ namespace Data.Entities
                 {
                     _OrderType = value;
                     OnPropertyChanged("OrderType");
+                    OnPropertyChanged("OrderTypeString");
                     OrderTypeOn_Changed();
                 }
             }
@@ -883,12 +884,15 @@ namespace Data.Entities
             {
                 if (_OrderDetailGroups != value)
                 {
+                    if (_OrderDetailGroups != null)
+                        _OrderDetailGroups.ItemChanged -= OrderDetailGroups_ItemChanged;
                     _OrderDetailGroups = value;
                     OnPropertyChanged("OrderDetailGroups");
                     if (OrderDetailGroups != null)
                     {
                         OrderDetailGroups.ItemChanged -= OrderDetailGroups_ItemChanged;
                         OrderDetailGroups.ItemChanged += OrderDetailGroups_ItemChanged;
+                        OrderDetailGroups_ItemChanged();
                     }
                 }
             }
@@ -1021,7 +1025,7 @@ namespace Data.Entities
                 if (!DeliverOn.HasValue)
                     return string.Empty;
                 TimeSpan ts = DeliverOn.Value.Subtract(DateTime.Now);
-                return ts.Hours + ":" + ts.Minutes + ":" + Math.Abs(ts.Seconds);
+                return Math.Abs((int)ts.TotalHours) + ":" + Math.Abs(ts.Minutes) + ":" + Math.Abs(ts.Seconds);
             }
         }
 
@@ -1062,7 +1066,7 @@ namespace Data.Entities
 
         public TimeSpan TimeFromCreation
         {
-            get { return CreationDate - DateTime.Now; }
+            get { return DateTime.Now - CreationDate; }
         }
 
         public TrulyObservableCollection<OrderPayment> OrderPayments
@@ -1072,11 +1076,17 @@ namespace Data.Entities
             {
                 if (_OrderPayments != value)
                 {
+                    if (_OrderPayments != null)
+                        _OrderPayments.ItemChanged -= OrderPayments_ItemChanged;
                     _OrderPayments = value;
                     OnPropertyChanged("OrderPayments");
                     OnPropertyChanged("PaymentsString");
-                    OrderPayments.ItemChanged -= OrderPayments_ItemChanged;
-                    OrderPayments.ItemChanged += OrderPayments_ItemChanged;
+                    if (OrderPayments != null)
+                    {
+                        OrderPayments.ItemChanged -= OrderPayments_ItemChanged;
+                        OrderPayments.ItemChanged += OrderPayments_ItemChanged;
+                        OrderPayments_ItemChanged();
+                    }
                 }
             }
         }
@@ -1307,7 +1317,7 @@ namespace Data.Entities
 
         private void SetChange()
         {
-            Change = TotalPaid < 0 ? 0.0 : TotalPaid - NetTotal;
+            Change = TotalPaid < NetTotal ? 0.0 : TotalPaid - NetTotal;
         }
 
         public CollectionTypeEnum CollectionType
@@ -1386,6 +1396,11 @@ namespace Data.Entities
             var toCompare = obj as Order;
             if (toCompare is null) return false;
             return toCompare.Equals(this);
+        }
+
+        public override int GetHashCode()
+        {
+            return Id == 0 ? base.GetHashCode() : Id.GetHashCode();
         }
         public string SerializedObject()
         {

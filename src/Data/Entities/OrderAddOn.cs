@@ -248,6 +248,11 @@ namespace Data.Entities
             return orderAddOn.Equals(this);
         }
 
+        public override int GetHashCode()
+        {
+            return Id == 0 ? base.GetHashCode() : Id.GetHashCode();
+        }
+
         public OrderAddOn DeepCopy()
         {
             return JsonSerializeClass.DeepCopy.Clone(this);

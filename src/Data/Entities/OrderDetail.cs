@@ -42,7 +42,6 @@ namespace Data.Entities
         public OrderDetail()
         {
             OrderAddOns = new TrulyObservableCollection<OrderAddOn>();
-            OrderAddOns.ItemChanged += OrderAddOns_ItemChanged;
         }
 
         void OrderAddOns_ItemChanged()
@@ -476,8 +475,15 @@ namespace Data.Entities
             {
                 if (this._OrderAddOns != value)
                 {
+                    if (this._OrderAddOns != null)
+                        this._OrderAddOns.ItemChanged -= OrderAddOns_ItemChanged;
                     this._OrderAddOns = value;
                     this.OnPropertyChanged("OrderAddOns");
+                    if (OrderAddOns != null)
+                    {
+                        OrderAddOns.ItemChanged += OrderAddOns_ItemChanged;
+                        OrderAddOns_ItemChanged();
+                    }
                 }
             }
         }
@@ -644,6 +650,11 @@ namespace Data.Entities
                 return false;
 
             return orderDetail.Equals(this);
+        }
+
+        public override int GetHashCode()
+        {
+            return Id == 0 ? base.GetHashCode() : Id.GetHashCode();
         }
 
         public OrderDetail DeepCopy()

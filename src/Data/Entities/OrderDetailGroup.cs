@@ -65,11 +65,14 @@ namespace Data.Entities
             {
                 if (this._OrderDetails != value)
                 {
+                    if (this._OrderDetails != null)
+                        this._OrderDetails.ItemChanged -= OrderDetails_ItemChanged;
                     this._OrderDetails = value;
                     this.OnPropertyChanged("OrderDetails");
                     if (OrderDetails != null)
                     {
                         OrderDetails.ItemChanged += OrderDetails_ItemChanged;
+                        OrderDetails_ItemChanged();
                     }
                 }
             }
@@ -207,6 +210,11 @@ namespace Data.Entities
                 return false;
 
             return orderDetailGroup.Equals(this);
+        }
+
+        public override int GetHashCode()
+        {
+            return Id == 0 ? base.GetHashCode() : Id.GetHashCode();
         }
 
         public OrderDetailGroup DeepCopy()

@@ -159,6 +159,11 @@ namespace Data.Entities
 
             return purchaseDetail.Equals(this);
         }
+
+        public override int GetHashCode()
+        {
+            return Id == 0 ? base.GetHashCode() : Id.GetHashCode();
+        }
         public PurchaseDetail DeepCopy()
         {
             return Common.JsonSerializeClass.DeepCopy.Clone(this);

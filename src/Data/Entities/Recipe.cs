@@ -97,6 +97,11 @@ namespace Data.Entities
 
             return recipe.Equals(this);
         }
+
+        public override int GetHashCode()
+        {
+            return Id == 0 ? base.GetHashCode() : Id.GetHashCode();
+        }
         public Recipe DeepCopy()
         {
             return Common.JsonSerializeClass.DeepCopy.Clone(this);

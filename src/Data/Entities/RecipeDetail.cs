@@ -90,6 +90,11 @@ namespace Data.Entities
 
             return recipeDetail.Equals(this);
         }
+
+        public override int GetHashCode()
+        {
+            return Id == 0 ? base.GetHashCode() : Id.GetHashCode();
+        }
         public RecipeDetail DeepCopy()
         {
             return Common.JsonSerializeClass.DeepCopy.Clone(this);

@@ -57,6 +57,8 @@ namespace Data.Entities
         }
         public sealed override bool Equals(object obj) => Equals(obj as Register);
 
+        public override int GetHashCode() => Id.GetHashCode();
+
         public Register DeepCopy() => Common.JsonSerializeClass.DeepCopy.Clone(this);
     }
 }

@@ -68,5 +68,7 @@ namespace Data.Entities
         }
         public sealed override bool Equals(object obj) => Equals(obj as RightCatalog);
 
+        public override int GetHashCode() => Id.GetHashCode();
+
     }
 }

@@ -2538,6 +2538,11 @@ namespace Data.Entities
             return setting.Equals(this);
         }
 
+        public override int GetHashCode()
+        {
+            return Id.GetHashCode();
+        }
+
         public Setting DeepCopy()
         {
             return Common.JsonSerializeClass.DeepCopy.Clone<Setting>(this);

@@ -140,6 +140,11 @@ namespace Data.Entities
             return (p.Equals(this));
         }
 
+        public override int GetHashCode()
+        {
+            return Id.GetHashCode();
+        }
+
         #endregion
     }
 }

@@ -147,6 +147,11 @@ namespace Data.Entities
             return (p.Equals(this));
         }
 
+        public override int GetHashCode()
+        {
+            return Id.GetHashCode();
+        }
+
         public ZReportLog DeepCopy()
         {
             return Common.JsonSerializeClass.DeepCopy.Clone<ZReportLog>(this);
